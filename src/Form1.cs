@@ -227,7 +227,7 @@ namespace DuplicateSongFinder
       Sub.RemoveAt(fanz);
       refreshFolderList(m_TreeViewSrcFolder.SelectedNode.Parent, true /* expand after refresh */);
 
-      if(Sub.Count == 0)
+      if(m_SrcFolder.Count == 0)
       {
         m_ButtonRemFolder.Enabled = false;
         m_ButtonFolderMoveUp.Enabled = false;
