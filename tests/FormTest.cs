@@ -71,9 +71,14 @@ namespace DuplicateSongFinder.Tests
       call(control + "_Click", null, EventArgs.Empty);
     }
 
+    protected string at(string relPath)
+    {
+      return Path.Combine(m_Dir, relPath);
+    }
+
     protected string file(string relPath, string content)
     {
-      string path = Path.Combine(m_Dir, relPath);
+      string path = at(relPath);
       Directory.CreateDirectory(Path.GetDirectoryName(path));
       File.WriteAllText(path, content);
       return path;

@@ -49,10 +49,10 @@ namespace DuplicateSongFinder.Tests
       file("one/sub/deep/b.sng", "b");
       file("one/sub/c.txt", "c");
 
-      addFolder(Path.Combine(m_Dir, "one"));
+      addFolder(at("one"));
 
       TreeNode root = folders().Nodes[0];
-      Assert.Equal(Path.Combine(m_Dir, "one"), root.Text);
+      Assert.Equal(at("one"), root.Text);
       Assert.Equal("sub", root.Nodes[0].Text);
       Assert.Equal("deep", root.Nodes[0].Nodes[0].Text);
       Assert.True(get<List<Folder>>("m_SrcFolder")[0].IsHashedR);
@@ -60,7 +60,7 @@ namespace DuplicateSongFinder.Tests
       Assert.Equal(3, progress.Maximum);
       Assert.Equal(3, progress.Value);
 
-      addFolder(Path.Combine(m_Dir, "two"));
+      addFolder(at("two"));
 
       Assert.Equal(2, folders().Nodes.Count);
       Assert.True(get<Button>("m_ButtonScan").Enabled);
@@ -70,9 +70,9 @@ namespace DuplicateSongFinder.Tests
     public void tickingAFolderTicksItsSubfolders()
     {
       start();
-      Directory.CreateDirectory(Path.Combine(m_Dir, "r/a/b"));
-      Directory.CreateDirectory(Path.Combine(m_Dir, "r/c"));
-      addFolder(Path.Combine(m_Dir, "r"));
+      Directory.CreateDirectory(at("r/a/b"));
+      Directory.CreateDirectory(at("r/c"));
+      addFolder(at("r"));
 
       folders().Nodes[0].Checked = true;
 
@@ -86,8 +86,8 @@ namespace DuplicateSongFinder.Tests
     {
       start();
       foreach(string name in new[] { "a", "b", "c" })
-        Directory.CreateDirectory(Path.Combine(m_Dir, "r", name));
-      addFolder(Path.Combine(m_Dir, "r"));
+        Directory.CreateDirectory(at("r/" + name));
+      addFolder(at("r"));
       TreeNode root = folders().Nodes[0];
       string[] before = root.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
 
@@ -115,7 +115,7 @@ namespace DuplicateSongFinder.Tests
       start();
       file("r/a.sng", "same");
       file("r/only/b.sng", "same");
-      addFolder(Path.Combine(m_Dir, "r"));
+      addFolder(at("r"));
 
       folders().SelectedNode = folders().Nodes[0].Nodes[0];
       click("m_ButtonRemFolder");
@@ -141,7 +141,7 @@ namespace DuplicateSongFinder.Tests
       file("r/b.txt", "same");
       file("r/c.mp3", "same");
       file("r/d.wav", "same");
-      addFolder(Path.Combine(m_Dir, "r"));
+      addFolder(at("r"));
 
       get<TextBox>("m_TextBoxFileType").Text = ".txt|.mp3";
       scan();
@@ -156,7 +156,7 @@ namespace DuplicateSongFinder.Tests
       file("r/a.sng", "1");
       file("r/b.sng", "1");
       file("r/s/a.sng", "22");
-      addFolder(Path.Combine(m_Dir, "r"));
+      addFolder(at("r"));
 
       get<FlowLayoutPanel>("m_FlowLayoutPanelHashAlgorithms").Controls.OfType<RadioButton>().Single(r => r.Text == "FileName").Checked = true;
       scan();
@@ -174,7 +174,7 @@ namespace DuplicateSongFinder.Tests
       file("C/2.sng", "two");
       file("A/3.sng", "three");
       foreach(string root in new[] { "A", "B", "C" })
-        addFolder(Path.Combine(m_Dir, root));
+        addFolder(at(root));
       folders().Nodes[0].Checked = true;
       folders().Nodes[1].Checked = true;
       scan();
@@ -191,7 +191,7 @@ namespace DuplicateSongFinder.Tests
       Assert.Equal(Color.Red, one.ForeColor);
       Assert.Equal(Color.Red, two.ForeColor);
       string[] red = groups().Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).Where(n => n.ForeColor == Color.Red).Select(n => n.Name).OrderBy(n => n).ToArray();
-      Assert.Equal(new[] { Path.Combine(m_Dir, "B/1.sng"), Path.Combine(m_Dir, "B/2.sng") }, red);
+      Assert.Equal(new[] { at("B/1.sng"), at("B/2.sng") }, red);
       Assert.Equal("Statistik:  4 Dateien in 2 Gruppen,  weitere 1 eindeutige Dateien,  2 zu löschen", get<Label>("m_LabelStatus").Text);
     }
 
@@ -200,7 +200,7 @@ namespace DuplicateSongFinder.Tests
     {
       scanThreeRoots();
       string key = md5("one");
-      TreeNode kept = groups().Nodes[key].Nodes[Path.Combine(m_Dir, "A/1.sng")];
+      TreeNode kept = groups().Nodes[key].Nodes[at("A/1.sng")];
       ToolStripItemCollection menu = kept.ContextMenuStrip.Items;
       Assert.Equal(new[] { "auch löschen", "nicht löschen" }, menu.Cast<ToolStripItem>().Select(i => i.Text));
       Assert.False(menu[1].Enabled);
@@ -225,7 +225,7 @@ namespace DuplicateSongFinder.Tests
 
       answerMessageBox("No");
       click("m_ButtonDelDubs");
-      Assert.True(File.Exists(Path.Combine(m_Dir, "B/1.sng")));
+      Assert.True(File.Exists(at("B/1.sng")));
 
       answerMessageBox("Yes");
       click("m_ButtonDelDubs");

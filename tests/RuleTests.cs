@@ -15,7 +15,7 @@ namespace DuplicateSongFinder.Tests
     [InlineData(10000, 0xA5BB3071u)] // several 4096-byte blocks, the last one partial
     public void crc32GivesTheKnownCheckValues(int length, uint expected)
     {
-      string path = Path.Combine(m_Dir, "crc");
+      string path = at("crc");
       File.WriteAllBytes(path, length == 9 ? System.Text.Encoding.ASCII.GetBytes("123456789") : Enumerable.Range(0, length).Select(i => (byte)(i % 251)).ToArray());
 
       Assert.Equal(expected, new CRC32().GetCRC32(path));
@@ -25,22 +25,17 @@ namespace DuplicateSongFinder.Tests
     private List<Folder> tree()
     {
       foreach(string dir in new[] { "r1/s1", "r1/s2", "r2", "r1-x" })
-        Directory.CreateDirectory(Path.Combine(m_Dir, dir));
+        Directory.CreateDirectory(at(dir));
       List<Folder> roots = new List<Folder>();
       foreach(string root in new[] { "r1", "r2" })
       {
-        Folder folder = new Folder(Path.Combine(m_Dir, root), true, roots.Count + 1, EnumAlgorithms.MD5, 0);
+        Folder folder = new Folder(at(root), true, roots.Count + 1, EnumAlgorithms.MD5, 0);
         folder.scanSubfolder();
         roots.Add(folder);
       }
       foreach(Folder sub in roots[0].SubFolders)
         sub.Nr = sub.Name == "s1" ? 1 : 2;
       return roots;
-    }
-
-    private string at(string relPath)
-    {
-      return Path.Combine(m_Dir, relPath);
     }
 
     [Fact]
