@@ -76,12 +76,17 @@ namespace DuplicateSongFinder.Tests
       return Path.Combine(m_Dir, relPath);
     }
 
-    protected string file(string relPath, string content)
+    protected void file(string relPath, string content)
     {
       string path = at(relPath);
       Directory.CreateDirectory(Path.GetDirectoryName(path));
       File.WriteAllText(path, content);
-      return path;
+    }
+
+    /// <summary>Checks the hash choice captioned hash.</summary>
+    protected void chooseHash(string hash)
+    {
+      get<FlowLayoutPanel>("m_FlowLayoutPanelHashAlgorithms").Controls.OfType<RadioButton>().Single(r => r.Text == hash).Checked = true;
     }
 
     protected void waitFor(Func<bool> done)

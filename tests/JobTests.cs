@@ -158,7 +158,7 @@ namespace DuplicateSongFinder.Tests
       file("r/s/a.sng", "22");
       addFolder(at("r"));
 
-      get<FlowLayoutPanel>("m_FlowLayoutPanelHashAlgorithms").Controls.OfType<RadioButton>().Single(r => r.Text == "FileName").Checked = true;
+      chooseHash("FileName");
       scan();
 
       Assert.Equal(new[] { "a.sng" }, groups().Nodes.Cast<TreeNode>().Select(n => n.Name));

@@ -118,7 +118,7 @@ namespace DuplicateSongFinder.Tests
       Folder sub = roots[1].SubFolders[0];
       Assert.True(roots.All(f => f.IsHashedR));
 
-      get<FlowLayoutPanel>("m_FlowLayoutPanelHashAlgorithms").Controls.OfType<RadioButton>().Single(r => r.Text == "CRC32").Checked = true;
+      chooseHash("CRC32");
       Assert.True(roots.All(f => !f.IsHashed) && !sub.IsHashed);
       scan();
       Assert.True(roots.All(f => f.IsHashedR));
