@@ -54,6 +54,7 @@ namespace DuplicateSongFinder
       updateProgressBar(false, 0, 0, true);
       showDubs += updateTreeView;
       Folder.HashReady += Folder_HashReady;
+      Folder.PerformStep += updateProgressBar;
 
       m_TextBoxFileType.Text = ".sng|";
 
@@ -95,9 +96,6 @@ namespace DuplicateSongFinder
       if(fbDialog.ShowDialog() == DialogResult.OK)
       {
         Folder folder = new Folder(fbDialog.SelectedPath, false, 0, m_Hash, 0);
-        // Subscribes the form again for every added folder, so the progress handler may run once
-        // per subscription on each step.
-        Folder.PerformStep += updateProgressBar;
 
         folder.scanSubfolder();
 
@@ -128,7 +126,14 @@ namespace DuplicateSongFinder
         {
           foreach(FileInfo fInfo in item.Value)
           {
-            fInfo.Delete();
+            try
+            {
+              fInfo.Delete();
+            }
+            catch(Exception)
+            {
+              // no admin-rights: the file stays, and the next scan shows it again
+            }
           }
           updateProgressBar(true, 0, 0, false);
         }
@@ -221,11 +226,13 @@ namespace DuplicateSongFinder
       List<Folder> Sub;
 
       Tree2Folder(m_TreeViewSrcFolder.SelectedNode, out Sub, out fanz);
+      if(fanz < 0) return; // no folder selected
 
       // Removing a folder shifts the indices of its later siblings, so the subtree is rebuilt to
       // keep nodes aligned with the list.
       Sub.RemoveAt(fanz);
       refreshFolderList(m_TreeViewSrcFolder.SelectedNode.Parent, true /* expand after refresh */);
+      m_ButtonDelDubs.Enabled = false;
 
       if(m_SrcFolder.Count == 0)
       {
@@ -233,7 +240,6 @@ namespace DuplicateSongFinder
         m_ButtonFolderMoveUp.Enabled = false;
         m_ButtonFolderMoveDown.Enabled = false;
         m_ButtonScan.Enabled = false;
-        m_ButtonDelDubs.Enabled = false;
       }
     }
 
@@ -531,9 +537,13 @@ namespace DuplicateSongFinder
       foreach(KeyValuePair<string, List<FileInfo>> item in f.HashList)
       {
         // The same hash may come from several folders; the lists are appended so one group holds
-        // every copy across all selected folders.
+        // every copy across all selected folders. A file that a folder added twice, or a folder and
+        // its subfolder, lists again is no copy of itself and is taken once.
         if(hashList.ContainsKey(item.Key))
-          hashList[item.Key].AddRange(new List<FileInfo>(item.Value));
+        {
+          List<FileInfo> group = hashList[item.Key];
+          group.AddRange(item.Value.Where(fi => !group.Exists(g => g.FullName == fi.FullName)).ToList());
+        }
         else
           hashList.Add(item.Key, new List<FileInfo>(item.Value));
       }
@@ -557,8 +567,7 @@ namespace DuplicateSongFinder
     private Folder Tree2Folder(TreeNode tn, out List<Folder> fl, out int n)
     {
       String str = "";
-      // A null node yields an empty path, and the final index lookup then fails, so callers need a
-      // selected node.
+      // A null node yields an empty path and n = -1, which the callers take as no folder selected.
       while(tn != null)
       {
         str = (tn.Index + "#") + str;
@@ -576,7 +585,7 @@ namespace DuplicateSongFinder
       }
 
       fl = Sub;
-      n = Convert.ToInt32(s[s.Length - 1]);
+      n = s.Length > 0 ? Convert.ToInt32(s[s.Length - 1]) : -1;
 
       return ret;
     }

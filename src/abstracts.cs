@@ -33,32 +33,35 @@ namespace DuplicateSongFinder
             long qCrc32;
             int dl = 4096;
             byte[] ByteBuffer;
-            FileStream fs = new FileStream(FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            rLength = fs.Length; // Dateilänge in Variable merken
-            qCrc32 = 0xFFFFFFFF; // Vorbesetzung des CRC32
-
-            // CRC-Berechnung
-            while (rLength > 0)
+            using (FileStream fs = new FileStream(FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
             {
-                // Größe des Lesespeichers ermitteln
-                if (rLength < dl) { dl = (int)rLength; } // rLength umwandeln, da intern in INT
-                // Lesespeicherzuweisung ------------------------
-                ByteBuffer = new byte[dl];
-                // -----------------------------------------------
-                fs.Read(ByteBuffer, 0, dl); // Datei lesen
-                // CRC32-Teilberechnung
-                for (int i = 0; i < dl; i++)
-                {
-                    // Standard reflected CRC-32 update: dividing by 0x100 and masking with
-                    // 0xFFFFFF is a logical right shift by 8, so the top byte becomes zero before
-                    // the table lookup is XORed in.
-                    qCrc32 = ((qCrc32 & 0xFFFFFF00) / 0x100)
-                       & 0xFFFFFF ^ pTable[(ByteBuffer[i] ^ qCrc32) & 0xFF];
-                }
-                rLength -= dl; // verbliebene Länge neu berechnen
-            }
+                rLength = fs.Length; // Dateilänge in Variable merken
+                qCrc32 = 0xFFFFFFFF; // Vorbesetzung des CRC32
 
-            fs.Close(); // Datei schliessen
+                // CRC-Berechnung
+                while (rLength > 0)
+                {
+                    // Größe des Lesespeichers ermitteln
+                    if (rLength < dl) { dl = (int)rLength; } // rLength umwandeln, da intern in INT
+                    // Lesespeicherzuweisung ------------------------
+                    ByteBuffer = new byte[dl];
+                    // -----------------------------------------------
+                    // Read may return fewer bytes than asked for, so it is called until the buffer is full
+                    // or the file ends.
+                    int nRead = 0, n;
+                    while (nRead < dl && (n = fs.Read(ByteBuffer, nRead, dl - nRead)) > 0) nRead += n; // Datei lesen
+                    // CRC32-Teilberechnung
+                    for (int i = 0; i < dl; i++)
+                    {
+                        // Standard reflected CRC-32 update: dividing by 0x100 and masking with
+                        // 0xFFFFFF is a logical right shift by 8, so the top byte becomes zero before
+                        // the table lookup is XORed in.
+                        qCrc32 = ((qCrc32 & 0xFFFFFF00) / 0x100)
+                           & 0xFFFFFF ^ pTable[(ByteBuffer[i] ^ qCrc32) & 0xFF];
+                    }
+                    rLength -= dl; // verbliebene Länge neu berechnen
+                }
+            } // Datei schliessen
 
             // The final inversion matches the 0xFFFFFFFF start value. Casting to uint keeps only
             // the low 32 bits.
@@ -128,7 +131,17 @@ namespace DuplicateSongFinder
         {
             _numDirs = 0;
 
-            DirectoryInfo[] tmpDirs = m_Folder.GetDirectories();
+            DirectoryInfo[] tmpDirs;
+
+            try
+            {
+                tmpDirs = m_Folder.GetDirectories();
+            }
+            catch (Exception)
+            {
+                // no admin-rights, or the folder is gone
+                tmpDirs = new DirectoryInfo[0];
+            }
 
             foreach (DirectoryInfo tmpDir in tmpDirs)
             {
@@ -151,7 +164,15 @@ namespace DuplicateSongFinder
 
         public int sumFiles()
         {
-            _numFiles = m_Folder.GetFiles().GetLength(0);
+            try
+            {
+                _numFiles = m_Folder.GetFiles().GetLength(0);
+            }
+            catch (Exception)
+            {
+                // no admin-rights, or the folder is gone
+                _numFiles = 0;
+            }
 
             foreach (Folder folder in m_SubFolders)
             {
@@ -183,7 +204,15 @@ namespace DuplicateSongFinder
 
             FileInfo[] fileList;
 
-            fileList = m_Folder.GetFiles();
+            try
+            {
+                fileList = m_Folder.GetFiles();
+            }
+            catch (Exception)
+            {
+                // no admin-rights, or the folder is gone
+                fileList = new FileInfo[0];
+            }
 
             // Only the root sets the progress maximum, from a fresh recursive file count.
             // Subfolders reached through the recursion below only step. PerformStep must have a
@@ -223,12 +252,13 @@ namespace DuplicateSongFinder
                             _sHashValue = Convert.ToString(m_CRC.GetCRC32(tmpFile.FullName), 16);
                             break;
                         case EnumAlgorithms.MD5:
-                            FileStream tmpFStream;
+                            byte[] tmpHash;
 
-                            tmpFStream = File.OpenRead(tmpFile.FullName);
-                            MD5 md5 = new MD5CryptoServiceProvider();
-                            byte[] tmpHash = md5.ComputeHash(tmpFStream);
-                            tmpFStream.Close();
+                            using (FileStream tmpFStream = File.OpenRead(tmpFile.FullName))
+                            {
+                                MD5 md5 = new MD5CryptoServiceProvider();
+                                tmpHash = md5.ComputeHash(tmpFStream);
+                            }
 
                             _sHashValue = BitConverter.ToString(tmpHash).Replace("-", "").ToLower();
                             break;
@@ -527,7 +557,7 @@ namespace DuplicateSongFinder
             {
                 if (value)
                 {
-                    s_IsHashing++;
+                    Interlocked.Increment(ref s_IsHashing);
                     // HashReady is also raised when hashing starts, not only when it finishes.
                     // Subscribers have to read IsHashing to tell the two apart. It throws if
                     // nothing is subscribed.
@@ -537,8 +567,7 @@ namespace DuplicateSongFinder
                 {
                     if (s_IsHashing > 0)
                     {
-                        s_IsHashing--;
-                        if (s_IsHashing == 0)
+                        if (Interlocked.Decrement(ref s_IsHashing) == 0)
                         {
                             HashReady();
                         }

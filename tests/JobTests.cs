@@ -97,6 +97,10 @@ namespace DuplicateSongFinder.Tests
       string[] swapped = { before[1], before[0], before[2] };
       Assert.Equal(swapped, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
       Assert.Equal(swapped, get<List<Folder>>("m_SrcFolder")[0].SubFolders.Select(f => f.Name));
+      Assert.Null(folders().SelectedNode); // the rebuilt tree has no selection: nothing moves
+      click("m_ButtonFolderMoveDown");
+      click("m_ButtonFolderMoveUp");
+      Assert.Equal(swapped, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
 
       folders().SelectedNode = root.Nodes[1];
       click("m_ButtonFolderMoveUp");
@@ -116,10 +120,15 @@ namespace DuplicateSongFinder.Tests
       file("r/a.sng", "same");
       file("r/only/b.sng", "same");
       addFolder(at("r"));
+      scan();
 
       folders().SelectedNode = folders().Nodes[0].Nodes[0];
       click("m_ButtonRemFolder");
 
+      Assert.False(get<Button>("m_ButtonDelDubs").Enabled);
+      Assert.Null(folders().SelectedNode);
+      click("m_ButtonRemFolder");
+      Assert.Single(folders().Nodes);
       Assert.Empty(folders().Nodes[0].Nodes);
       Assert.Empty(get<List<Folder>>("m_SrcFolder")[0].SubFolders);
       scan();
@@ -192,7 +201,14 @@ namespace DuplicateSongFinder.Tests
       Assert.Equal(Color.Red, two.ForeColor);
       string[] red = groups().Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).Where(n => n.ForeColor == Color.Red).Select(n => n.Name).OrderBy(n => n).ToArray();
       Assert.Equal(new[] { at("B/1.sng"), at("B/2.sng") }, red);
-      Assert.Equal("Statistik:  4 Dateien in 2 Gruppen,  weitere 1 eindeutige Dateien,  2 zu löschen", get<Label>("m_LabelStatus").Text);
+      string status = "Statistik:  4 Dateien in 2 Gruppen,  weitere 1 eindeutige Dateien,  2 zu löschen";
+      Assert.Equal(status, get<Label>("m_LabelStatus").Text);
+
+      addFolder(at("A")); // a folder added twice lists its files again: they are no copies of themselves
+      foreach(TreeNode root in folders().Nodes)
+        root.Checked = root.Text != at("C");
+      scan();
+      Assert.Equal(status, get<Label>("m_LabelStatus").Text);
     }
 
     [Fact]

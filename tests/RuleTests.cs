@@ -94,16 +94,17 @@ namespace DuplicateSongFinder.Tests
     [Fact]
     public void fileTypeFilterTakesWholeExtensionsInEverySubfolder()
     {
-      foreach(string name in new[] { "a.sng", "b.txt", "c.sngx", "sub/e.sng" })
+      foreach(string name in new[] { "a.sng", "b.txt", "c.sngx", "sub/e.sng", "gone/f.sng" })
         file("r/" + name, name);
       Folder.PerformStep += delegate { };
       Folder folder = new Folder(at("r"), false, 0, EnumAlgorithms.FileName, 0);
       folder.scanSubfolder();
+      Directory.Delete(at("r/gone"), true); // a subfolder that can no longer be listed is skipped
 
       folder.hashFiles(new[] { ".sng", ".txt" });
 
       Assert.Equal(new[] { "a.sng", "b.txt" }, folder.HashList.Keys);
-      Assert.Equal(new[] { "e.sng" }, folder.SubFolders[0].HashList.Keys);
+      Assert.Equal(new[] { "e.sng" }, folder.SubFolders.Single(f => f.Name == "sub").HashList.Keys);
     }
 
     [Fact]
