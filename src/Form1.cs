@@ -188,16 +188,16 @@ namespace DuplicateSongFinder
     #region form buttons
     private void m_ButtonFolderMoveDown_Click(object sender, EventArgs e)
     {
-      int fanz;
+      int index;
       List<Folder> Sub;
 
-      Tree2Folder(m_TreeViewSrcFolder.SelectedNode, out Sub, out fanz);
+      Tree2Folder(m_TreeViewSrcFolder.SelectedNode, out Sub, out index);
 
-      if(fanz >= 0 && fanz < Sub.Count - 1)
+      if(index >= 0 && index < Sub.Count - 1)
       {
         // Reversing a range of two swaps the folder with its next sibling; the tree is rebuilt
         // afterwards because node names and indices follow list positions.
-        Sub.Reverse(fanz, 2);
+        Sub.Reverse(index, 2);
         refreshFolderList(m_TreeViewSrcFolder.SelectedNode.Parent, true /* expand after refresh */);
       }
 
@@ -206,14 +206,14 @@ namespace DuplicateSongFinder
 
     private void m_ButtonFolderMoveUp_Click(object sender, EventArgs e)
     {
-      int fanz;
+      int index;
       List<Folder> Sub;
 
-      Tree2Folder(m_TreeViewSrcFolder.SelectedNode, out Sub, out fanz);
+      Tree2Folder(m_TreeViewSrcFolder.SelectedNode, out Sub, out index);
 
-      if(fanz >= 1)
+      if(index >= 1)
       {
-        Sub.Reverse(fanz - 1, 2);
+        Sub.Reverse(index - 1, 2);
         refreshFolderList(m_TreeViewSrcFolder.SelectedNode.Parent, true /* expand after refresh */);
       }
 
@@ -222,15 +222,15 @@ namespace DuplicateSongFinder
 
     private void m_ButtonRemFolder_Click(object sender, EventArgs e)
     {
-      int fanz;
+      int index;
       List<Folder> Sub;
 
-      Tree2Folder(m_TreeViewSrcFolder.SelectedNode, out Sub, out fanz);
-      if(fanz < 0) return; // no folder selected
+      Tree2Folder(m_TreeViewSrcFolder.SelectedNode, out Sub, out index);
+      if(index < 0) return; // no folder selected
 
       // Removing a folder shifts the indices of its later siblings, so the subtree is rebuilt to
       // keep nodes aligned with the list.
-      Sub.RemoveAt(fanz);
+      Sub.RemoveAt(index);
       refreshFolderList(m_TreeViewSrcFolder.SelectedNode.Parent, true /* expand after refresh */);
       m_ButtonDelDubs.Enabled = false;
 
@@ -285,39 +285,39 @@ namespace DuplicateSongFinder
     private void m_ToolStripMenuItem_Clicked(object sender, EventArgs e)
     {
       ToolStripMenuItem mi = (ToolStripMenuItem)sender;
-      string filename = ((object[])mi.Tag)[0].ToString();
+      string hashKey = ((object[])mi.Tag)[0].ToString();
       string treeNodeName = ((object[])mi.Tag)[1].ToString();
       // The menu item's caption decides the action, so changing the captions in setContextMenu
       // requires changing these comparisons too.
       if(mi.Text == "auch löschen")
       {
         // search the file name
-        foreach(FileInfo fi in m_HashAllFiles[filename])
+        foreach(FileInfo fi in m_HashAllFiles[hashKey])
           if(fi.FullName == treeNodeName)
           {
-            m_HashDubRemFiles[filename].Add(fi);
+            m_HashDubRemFiles[hashKey].Add(fi);
             break;
           }
-        m_TreeViewHashes.Nodes[filename].ForeColor = Color.Red;
-        m_TreeViewHashes.Nodes[filename].Nodes[treeNodeName].ForeColor = Color.Red;
+        m_TreeViewHashes.Nodes[hashKey].ForeColor = Color.Red;
+        m_TreeViewHashes.Nodes[hashKey].Nodes[treeNodeName].ForeColor = Color.Red;
 
-        setContextMenu(m_TreeViewHashes.Nodes[filename].Nodes[treeNodeName], true);
+        setContextMenu(m_TreeViewHashes.Nodes[hashKey].Nodes[treeNodeName], true);
       }
       else if(mi.Text == "nicht löschen")
       {
         // search the file name
-        foreach(FileInfo fi in m_HashDubRemFiles[filename])
+        foreach(FileInfo fi in m_HashDubRemFiles[hashKey])
           if(fi.FullName == treeNodeName)
           {
             fi.Equals(new FileInfo(treeNodeName));
-            m_HashDubRemFiles[filename].Remove(fi);
+            m_HashDubRemFiles[hashKey].Remove(fi);
             break;
           }
-        if(m_HashDubRemFiles[filename].Count == 0)
-          m_TreeViewHashes.Nodes[filename].ForeColor = Color.Black;
-        m_TreeViewHashes.Nodes[filename].Nodes[treeNodeName].ForeColor = Color.Black;
+        if(m_HashDubRemFiles[hashKey].Count == 0)
+          m_TreeViewHashes.Nodes[hashKey].ForeColor = Color.Black;
+        m_TreeViewHashes.Nodes[hashKey].Nodes[treeNodeName].ForeColor = Color.Black;
 
-        setContextMenu(m_TreeViewHashes.Nodes[filename].Nodes[treeNodeName], false);
+        setContextMenu(m_TreeViewHashes.Nodes[hashKey].Nodes[treeNodeName], false);
       }
     }
 
@@ -515,13 +515,13 @@ namespace DuplicateSongFinder
       node.ContextMenuStrip.Items[1].Enabled = canDel;
     }
 
-    private void setDelNr(TreeNodeCollection nodes, List<Folder> folder)
+    private void setDelNr(TreeNodeCollection nodes, List<Folder> folders)
     {
       for(int i = 0; i < nodes.Count; ++i)
       {
-        folder[i].Nr = i + 1;
-        folder[i].CanDelete = nodes[i].Checked;
-        if(nodes[i].Nodes.Count > 0) setDelNr(nodes[i].Nodes, folder[i].SubFolders);
+        folders[i].Nr = i + 1;
+        folders[i].CanDelete = nodes[i].Checked;
+        if(nodes[i].Nodes.Count > 0) setDelNr(nodes[i].Nodes, folders[i].SubFolders);
       }
     }
 

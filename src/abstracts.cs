@@ -477,14 +477,14 @@ namespace DuplicateSongFinder
         {
             get
             {
-                bool _bAbor = m_IsHashed;
+                bool hashed = m_IsHashed;
 
                 foreach (Folder _Folder in m_SubFolders)
                 {
-                    _bAbor = _bAbor && _Folder.IsHashedR;
+                    hashed = hashed && _Folder.IsHashedR;
                 }
 
-                return _bAbor;
+                return hashed;
             }
             set
             {
