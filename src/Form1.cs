@@ -309,7 +309,6 @@ namespace DuplicateSongFinder
         foreach(FileInfo fi in m_HashDubRemFiles[hashKey])
           if(fi.FullName == treeNodeName)
           {
-            fi.Equals(new FileInfo(treeNodeName));
             m_HashDubRemFiles[hashKey].Remove(fi);
             break;
           }

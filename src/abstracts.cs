@@ -315,7 +315,7 @@ namespace DuplicateSongFinder
                     // Each level multiplies Nr by the sibling count below it, so the result is the
                     // product of the Nr/count ratios along the matching path. A subfolder built by
                     // scanSubfolder has Nr 0, so the product is 0 unless Nr is set later.
-                    return f.calcNr(path, depth + 1) * ((double)f.Nr / (double)m_SubFolders.Count);
+                    return f.calcNr(path, depth + 1) * ((double)f.Nr / m_SubFolders.Count);
                 }
             }
             return 1.0;
@@ -331,7 +331,7 @@ namespace DuplicateSongFinder
                     // cmp[3] is the index of the last shared segment, so adding one gives the
                     // index of the first segment below the root. The nested calcNr matches on that
                     // segment. Int16.Parse fails if the folder has more than 32767 segments.
-                    return f.calcNr(path, Int16.Parse(cmp[3])+1) * ((double)f.Nr / (double)folders.Count);
+                    return f.calcNr(path, Int16.Parse(cmp[3])+1) * ((double)f.Nr / folders.Count);
                 }
             }
             return 1.0;
